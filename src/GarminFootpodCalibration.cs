@@ -125,9 +125,9 @@ namespace GarminFootpodCalibration
                         lap.Text = "Lap " + (j + 1) + " - " + GetGoodScaleAndDistanceMessage(aProcessFile.Lapscale[j], aProcessFile);
                         lap.Tag = aProcessFile;
 
-                        // The child is added through the parent's Name key, which is set to the
-                        // short name above.
-                        this.treeView1.Nodes[shortname].Nodes.Add(lap);
+                        // The child is added to this file's own node, so files that share a
+                        // short name keep their own laps.
+                        main.Nodes.Add(lap);
                     }
                 }
             }

@@ -133,6 +133,22 @@ namespace GarminFootpodCalibration.Tests
         }
 
         [Fact]
+        public void FilesOfOneShortNameKeepTheirOwnLaps()
+        {
+            string dir = TempDir();
+            using (Driver d = new Driver())
+            {
+                d.Open(Copy("run.tcx", Path.Combine(dir, "a"), "run.tcx"), new ProcessTCX());
+                d.Open(Copy("run.tcx", Path.Combine(dir, "b"), "run.tcx"), new ProcessTCX());
+                foreach (TreeNode file in d.Tree.Nodes)
+                {
+                    Assert.Equal(new[] { "Lap 1 - Scale 1.0549", "Lap 2 - Scale 1.0537" },
+                        file.Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(0, 20)));
+                }
+            }
+        }
+
+        [Fact]
         public void SelectingAFileOrLapFillsTheFiguresAndDrawsBothCharts()
         {
             using (Driver d = new Driver(Driver.Data("run.tcx")))
