@@ -174,7 +174,8 @@ namespace GarminFootpodCalibration
             double scaleToShow = 1;
             if ((!string.IsNullOrEmpty(selectedFile.ErrorMessage)) || (!selectedFile.FoundGPSData))
             {
-                if (!selectedFile.FoundGPSData)
+                // A file that could not be read has no GPS data either, so its error is checked first
+                if (string.IsNullOrEmpty(selectedFile.ErrorMessage))
                 {
                     this.StatusLabel.Text = "No GPS data found for automatic calibration";
                     this.ActualDistanceBox.Enabled = true;

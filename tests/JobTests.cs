@@ -193,6 +193,25 @@ namespace GarminFootpodCalibration.Tests
         }
 
         [Fact]
+        public void AFileThatCannotBeReadShowsItsError()
+        {
+            string file = Path.Combine(TempDir(), "broken.tcx");
+            File.WriteAllText(file, "<TrainingCenterDatabase><Activities>");
+            using (Driver d = new Driver())
+            {
+                d.Open(file, new ProcessTCX());
+                string error = ((ProcessFile)d.Tree.Nodes[0].Tag).ErrorMessage;
+                Assert.NotEmpty(error);
+                Assert.Equal("broken.tcx - " + error, d.Tree.Nodes[0].Text);
+
+                d.Tree.SelectedNode = d.Tree.Nodes[0];
+                Assert.Equal(error, d.Text("StatusLabel"));
+                Assert.Equal("N/A", d.Text("StddevLabel"));
+                Assert.False(d.Field<NumericUpDown>("ActualDistanceBox").Enabled);
+            }
+        }
+
+        [Fact]
         public void ANewCurrentCalibrationRecomputesTheNewCalibration()
         {
             using (Driver d = new Driver(Driver.Data("run.tcx")))
