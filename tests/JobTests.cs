@@ -80,28 +80,14 @@ namespace GarminFootpodCalibration.Tests
             }
         }
 
-        [Fact]
-        public void OpenHistoryFilesListsEveryTcxUnderTheDevicesFolder()
+        /// <summary>Runs test with ApplicationData in a new empty folder, given its Devices path.</summary>
+        private static void WithHistoryFolder(Action<string> test)
         {
             string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            string config = TempDir();
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", TempDir());
             try
             {
-                using (Driver d = new Driver())
-                {
-                    // No folder: nothing happens
-                    d.Click("openHistoryFilesToolStripMenuItem_Click");
-                    Assert.Empty(d.Tree.Nodes);
-
-                    string devices = Path.Combine(config, "GARMIN", "Devices");
-                    Copy("run.tcx", Path.Combine(devices, "3801", "History"), "run.tcx");
-                    Copy("nogps.tcx", Path.Combine(devices, "3802"), "nogps.tcx");
-                    Copy("run.tcx", devices, "UserProfile.tcx");
-                    d.Click("openHistoryFilesToolStripMenuItem_Click");
-                    Assert.Equal(new[] { "nogps.tcx", "run.tcx" },
-                        d.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(0, n.Text.IndexOf(' '))).OrderBy(n => n));
-                }
+                test(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "GARMIN", "Devices"));
             }
             finally
             {
@@ -110,14 +96,31 @@ namespace GarminFootpodCalibration.Tests
         }
 
         [Fact]
+        public void OpenHistoryFilesListsEveryTcxUnderTheDevicesFolder()
+        {
+            WithHistoryFolder(devices =>
+            {
+                using (Driver d = new Driver())
+                {
+                    // No folder: nothing happens
+                    d.Click("openHistoryFilesToolStripMenuItem_Click");
+                    Assert.Empty(d.Tree.Nodes);
+
+                    Copy("run.tcx", Path.Combine(devices, "3801", "History"), "run.tcx");
+                    Copy("nogps.tcx", Path.Combine(devices, "3802"), "nogps.tcx");
+                    Copy("run.tcx", devices, "UserProfile.tcx");
+                    d.Click("openHistoryFilesToolStripMenuItem_Click");
+                    Assert.Equal(new[] { "nogps.tcx", "run.tcx" },
+                        d.Tree.Nodes.Cast<TreeNode>().Select(n => n.Text.Substring(0, n.Text.IndexOf(' '))).OrderBy(n => n));
+                }
+            });
+        }
+
+        [Fact]
         public void OpenHistoryDirectoryStartsTheDialogInTheDevicesFolder()
         {
-            string old = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            string config = TempDir();
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", config);
-            try
+            WithHistoryFolder(devices =>
             {
-                string devices = Path.Combine(config, "GARMIN", "Devices");
                 Directory.CreateDirectory(devices);
                 using (Driver d = new Driver())
                 {
@@ -125,11 +128,7 @@ namespace GarminFootpodCalibration.Tests
                     Assert.Single(dialogs);
                     Assert.Equal(devices, d.Field<OpenFileDialog>("openFileDialog1").InitialDirectory);
                 }
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
-            }
+            });
         }
 
         [Fact]
