@@ -45,6 +45,11 @@ namespace ParseTCX
             get { return GoodPoints.Sum(p => p.DistanceMetersGPS); }
         }
 
+        private double SumGoodDistanceMetersFootpod
+        {
+            get { return GoodPoints.Sum(p => p.DistanceMetersFootpod); }
+        }
+
         public double ScaleFactorRawGPS
         {
             get { return SumRawDistanceMetersGPS / SumRawDistanceMetersFootpod; }
@@ -52,7 +57,7 @@ namespace ParseTCX
 
         public double ScaleFactorGoodGPS
         {
-            get { return SumGoodDistanceMetersGPS / GoodPoints.Sum(p => p.DistanceMetersFootpod); }
+            get { return SumGoodDistanceMetersGPS / SumGoodDistanceMetersFootpod; }
         }
 
         public double ScaleFactorActualRaw
@@ -62,7 +67,7 @@ namespace ParseTCX
 
         public double ScaleFactorActualGood
         {
-            get { return DistanceMetersActual / GoodPoints.Sum(p => p.DistanceMetersFootpod); }
+            get { return DistanceMetersActual / SumGoodDistanceMetersFootpod; }
         }
 
         public double RawStdDev
