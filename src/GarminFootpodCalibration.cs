@@ -536,10 +536,10 @@ namespace GarminFootpodCalibration
 
         private void onlineInstructionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowInBrowswer("http://footpod-calibration.example/wiki/Garmin_Foot_Pod_Calibration");
+            ShowInBrowser("http://footpod-calibration.example/wiki/Garmin_Foot_Pod_Calibration");
         }
 
-        public static void ShowInBrowswer(string webURL)
+        public static void ShowInBrowser(string webURL)
         {
             // specifying the URL directly causes the default browser to open
             Process.Start(webURL);
