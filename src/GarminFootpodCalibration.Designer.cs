@@ -59,8 +59,8 @@ namespace GarminFootpodCalibration
             this.label5 = new System.Windows.Forms.Label();
             this.CurrentCalibrationBox = new System.Windows.Forms.NumericUpDown();
             this.label2 = new System.Windows.Forms.Label();
-            this.CfMinusStddev = new System.Windows.Forms.Label();
             this.CfPlusStddev = new System.Windows.Forms.Label();
+            this.CfMinusStddev = new System.Windows.Forms.Label();
             this.StddevLabel = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
             this.StatusLabel = new System.Windows.Forms.Label();
@@ -193,8 +193,8 @@ namespace GarminFootpodCalibration
             this.splitContainer1.Panel2.Controls.Add(this.label5);
             this.splitContainer1.Panel2.Controls.Add(this.CurrentCalibrationBox);
             this.splitContainer1.Panel2.Controls.Add(this.label2);
-            this.splitContainer1.Panel2.Controls.Add(this.CfMinusStddev);
             this.splitContainer1.Panel2.Controls.Add(this.CfPlusStddev);
+            this.splitContainer1.Panel2.Controls.Add(this.CfMinusStddev);
             this.splitContainer1.Panel2.Controls.Add(this.StddevLabel);
             this.splitContainer1.Panel2.Controls.Add(this.label4);
             this.splitContainer1.Panel2.Controls.Add(this.StatusLabel);
@@ -468,25 +468,25 @@ namespace GarminFootpodCalibration
             this.label2.TabIndex = 9;
             this.label2.Text = "Current Calibration";
             // 
-            // CfMinusStddev
-            // 
-            this.CfMinusStddev.AutoSize = true;
-            this.CfMinusStddev.Location = new System.Drawing.Point(172, 142);
-            this.CfMinusStddev.Name = "CfMinusStddev";
-            this.CfMinusStddev.Size = new System.Drawing.Size(27, 13);
-            this.CfMinusStddev.TabIndex = 8;
-            this.CfMinusStddev.Text = "N/A";
-            this.toolTip1.SetToolTip(this.CfMinusStddev, "The value of the calibration factor minus the standard deviation\r\n");
-            // 
             // CfPlusStddev
             // 
             this.CfPlusStddev.AutoSize = true;
-            this.CfPlusStddev.Location = new System.Drawing.Point(172, 120);
+            this.CfPlusStddev.Location = new System.Drawing.Point(172, 142);
             this.CfPlusStddev.Name = "CfPlusStddev";
             this.CfPlusStddev.Size = new System.Drawing.Size(27, 13);
-            this.CfPlusStddev.TabIndex = 7;
+            this.CfPlusStddev.TabIndex = 8;
             this.CfPlusStddev.Text = "N/A";
-            this.toolTip1.SetToolTip(this.CfPlusStddev, "The value of the calibration factor plus the standard deviation");
+            this.toolTip1.SetToolTip(this.CfPlusStddev, "The value of the calibration factor minus the standard deviation\r\n");
+            // 
+            // CfMinusStddev
+            // 
+            this.CfMinusStddev.AutoSize = true;
+            this.CfMinusStddev.Location = new System.Drawing.Point(172, 120);
+            this.CfMinusStddev.Name = "CfMinusStddev";
+            this.CfMinusStddev.Size = new System.Drawing.Size(27, 13);
+            this.CfMinusStddev.TabIndex = 7;
+            this.CfMinusStddev.Text = "N/A";
+            this.toolTip1.SetToolTip(this.CfMinusStddev, "The value of the calibration factor plus the standard deviation");
             // 
             // StddevLabel
             // 
@@ -603,8 +603,8 @@ namespace GarminFootpodCalibration
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TreeView treeView1;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label CfMinusStddev;
         private System.Windows.Forms.Label CfPlusStddev;
+        private System.Windows.Forms.Label CfMinusStddev;
         private System.Windows.Forms.Label StddevLabel;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.NumericUpDown ActualDistanceBox;

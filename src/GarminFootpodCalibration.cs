@@ -153,8 +153,8 @@ namespace GarminFootpodCalibration
             {
                 this.RecalibrationScaleLabel.Text = "N/A";
                 this.StddevLabel.Text = "N/A";
-                this.CfMinusStddev.Text = "N/A";
                 this.CfPlusStddev.Text = "N/A";
+                this.CfMinusStddev.Text = "N/A";
                 this.NewCalibrationLabel.Text = "N/A";
                 this.ActualDistanceBox.Enabled = false;
                 this.UnitsBox.Enabled = false;
@@ -207,8 +207,8 @@ namespace GarminFootpodCalibration
 
                 this.RecalibrationScaleLabel.Text = "N/A";
                 this.StddevLabel.Text = "N/A";
-                this.CfMinusStddev.Text = "N/A";
                 this.CfPlusStddev.Text = "N/A";
+                this.CfMinusStddev.Text = "N/A";
                 this.NewCalibrationLabel.Text = "N/A";
 
                 ClearCharts();
@@ -230,8 +230,8 @@ namespace GarminFootpodCalibration
                 // Standard deviation is shown both as a fraction and as a percentage. For example,
                 // 0.0123 is shown as 1.23%.
                 this.StddevLabel.Text = Math.Round(stdDev, roundTo) + ", " + Math.Round(stdDev * 100, roundTo) + "%";
-                this.CfMinusStddev.Text = Math.Round(scaleToShow + stdDev, roundTo) + ", " + Math.Round(scaleToShow + stdDev, roundTo) * 100 + "%";
-                this.CfPlusStddev.Text = Math.Round(scaleToShow - stdDev, roundTo) + ", " + Math.Round(scaleToShow - stdDev, roundTo) * 100 + "%";
+                this.CfPlusStddev.Text = Math.Round(scaleToShow + stdDev, roundTo) + ", " + Math.Round(scaleToShow + stdDev, roundTo) * 100 + "%";
+                this.CfMinusStddev.Text = Math.Round(scaleToShow - stdDev, roundTo) + ", " + Math.Round(scaleToShow - stdDev, roundTo) * 100 + "%";
                 double actualDistance = aScale.DistanceMetersActual != 0 ? aScale.DistanceMetersActual :  (GraphGoodOnlyCheck.Checked ? aScale.SumGoodDistanceMetersGPS : aScale.SumRawDistanceMetersGPS); ;
 
                 // Same guard as above, so refreshing the box for the selected item never counts as
@@ -606,8 +606,8 @@ namespace GarminFootpodCalibration
             label7.Visible = ExpertModeCheck.Checked;
             label8.Visible = ExpertModeCheck.Checked;
             StddevLabel.Visible = ExpertModeCheck.Checked;
-            CfMinusStddev.Visible = ExpertModeCheck.Checked;
             CfPlusStddev.Visible = ExpertModeCheck.Checked;
+            CfMinusStddev.Visible = ExpertModeCheck.Checked;
             RecalibrationScaleLabel.Visible = ExpertModeCheck.Checked;
             DetailsButton.Visible = ExpertModeCheck.Checked;
             BadDataButton.Visible = ExpertModeCheck.Checked;

@@ -156,8 +156,8 @@ namespace GarminFootpodCalibration.Tests
                 Assert.Equal("Parsed Successfully", d.Text("StatusLabel"));
                 Assert.Equal(RunScale, d.Text("RecalibrationScaleLabel"));
                 Assert.StartsWith("0.0111, 1.1", d.Text("StddevLabel"));
-                Assert.StartsWith("1.0653, 106.5", d.Text("CfMinusStddev"));
-                Assert.StartsWith("1.0432, 104.3", d.Text("CfPlusStddev"));
+                Assert.StartsWith("1.0653, 106.5", d.Text("CfPlusStddev"));
+                Assert.StartsWith("1.0432, 104.3", d.Text("CfMinusStddev"));
                 Assert.Equal("1054", d.Text("NewCalibrationLabel"));
                 Assert.Equal(190.189 / 1609.344, (double)d.Field<NumericUpDown>("ActualDistanceBox").Value, 4);
                 Assert.NotEqual(0, d.Pixels("plotSurface2D1", System.Drawing.Color.DarkBlue));
@@ -345,7 +345,7 @@ namespace GarminFootpodCalibration.Tests
                 d.Tree.SelectedNode = d.Tree.Nodes[0];
                 d.Click("clearListToolStripMenuItem_Click");
                 Assert.Empty(d.Tree.Nodes);
-                foreach (string label in new[] { "RecalibrationScaleLabel", "StddevLabel", "CfMinusStddev", "CfPlusStddev", "NewCalibrationLabel" })
+                foreach (string label in new[] { "RecalibrationScaleLabel", "StddevLabel", "CfPlusStddev", "CfMinusStddev", "NewCalibrationLabel" })
                 {
                     Assert.Equal("N/A", d.Text(label));
                 }
