@@ -232,7 +232,7 @@ namespace GarminFootpodCalibration
                 this.StddevLabel.Text = Math.Round(stdDev, roundTo) + ", " + Math.Round(stdDev * 100, roundTo) + "%";
                 this.CfPlusStddev.Text = Math.Round(scaleToShow + stdDev, roundTo) + ", " + Math.Round(scaleToShow + stdDev, roundTo) * 100 + "%";
                 this.CfMinusStddev.Text = Math.Round(scaleToShow - stdDev, roundTo) + ", " + Math.Round(scaleToShow - stdDev, roundTo) * 100 + "%";
-                double actualDistance = aScale.DistanceMetersActual != 0 ? aScale.DistanceMetersActual :  (GraphGoodOnlyCheck.Checked ? aScale.SumGoodDistanceMetersGPS : aScale.SumRawDistanceMetersGPS); ;
+                double actualDistance = aScale.DistanceMetersActual != 0 ? aScale.DistanceMetersActual : (GraphGoodOnlyCheck.Checked ? aScale.SumGoodDistanceMetersGPS : aScale.SumRawDistanceMetersGPS);
 
                 // Same guard as above, so refreshing the box for the selected item never counts as
                 // the user entering a distance.
@@ -432,7 +432,7 @@ namespace GarminFootpodCalibration
                 // whatever the graph option is.
                 string message = "Scale " 
                     + Math.Round(aScale.ScaleFactorGoodGPS, roundTo) + ", " 
-                    + Math.Round((aScale.ScaleFactorGoodGPS) * 100, roundTo) // Express as percentage 
+                    + Math.Round(aScale.ScaleFactorGoodGPS * 100, roundTo) // Express as percentage 
                     + "%, Distance " + GetDistanceAsString(aScale.SumRawDistanceMetersGPS);
 
                 return message;
@@ -632,8 +632,7 @@ namespace GarminFootpodCalibration
             if (debug == null)
                 return;
 
-            string d = debug.ToString();
-            Clipboard.SetText(d);
+            Clipboard.SetText(debug.ToString());
         }
 
         private void openHistoryDirectoryToolStripMenuItem_Click(object sender, EventArgs e)
